@@ -9,11 +9,11 @@ namespace MotorPLDCon
     /// </summary>
     class RegContent : Dictionary<string, RegList>
     {
-        private string _path;
+        private string[] _lines;
 
         public RegContent(string iniPath)
         {
-            _path = iniPath;
+            _lines = File.ReadAllLines(iniPath);
         }
 
         /// <summary>
@@ -23,7 +23,7 @@ namespace MotorPLDCon
         {
             var lst = new List<KeyValuePair<string, string>>();
             bool insec = false;
-            foreach (var ln in File.ReadAllLines(_path))
+            foreach (var ln in _lines)
             {
                 string s = ln.Trim();
                 if (s.StartsWith("[")) insec = (s == "[" + section + "]");

@@ -33,9 +33,9 @@ namespace MotorPLDCon
             if (radioButton30.Checked) stpmode = 1;
             else if (radioButton27.Checked) stpmode = 2;
             else if (radioButton28.Checked) stpmode = 3;
-            // Bits 2-3 take textBox16. Convert throws on empty, non-numeric or out-of-range text,
+            // Bits 2-4 take textBox16. Convert throws on empty, non-numeric or out-of-range text,
             // so nothing is sent in that case.
-            stpmode |= (ushort)((Convert.ToByte(textBox16.Text) & 0x3) << 2);
+            stpmode |= (ushort)((Convert.ToByte(textBox16.Text) & 0x7) << 2);
             // Bits 12-15 take textBox19, bits 8-11 textBox21, bits 5-7 textBox18. For example mode
             // 2, textBox16=1, textBox18=3, textBox21=5, textBox19=2 gives 0x2566.
             stpmode |= (ushort)((((Convert.ToUInt16(textBox19.Text)) & 0xf) << 12) | (((Convert.ToUInt16(textBox21.Text)) & 0xf) << 8) | ((Convert.ToUInt16(textBox18.Text) & 0x7) << 5));
@@ -92,10 +92,18 @@ namespace MotorPLDCon
             textBox15.Text = (stpdiv & 0xff).ToString();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private async void button2_Click(object sender, EventArgs e)
         {
-            // The call is not awaited, so the dialog can close before the write finishes.
-            SaveSettingAsync();
+            // Awaited so that a field that does not convert shows its error; the dialog can still
+            // close before the write finishes.
+            try
+            {
+                await SaveSettingAsync();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
     }
 }

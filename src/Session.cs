@@ -127,12 +127,13 @@ namespace MotorPLDCon
         {
             // The busy mark updates on every call, even when the state does not change.
             _recvmark = DateTime.Now;
-            // A new remote request records the gap since the previous one as rmtRequWait.
+            // A new remote request records the gap since the previous one as rmtRequWait, 0 for
+            // the first.
             if (_rmtSession != _SESSIONSTATE.SESSION_REQU)
             {
                 //远端等待时间
                 var ts = DateTime.Now - _rmtmark;
-                _rmtRequWait = (int)ts.TotalMilliseconds;
+                _rmtRequWait = _rmtmark == DateTime.MinValue ? 0 : (int)ts.TotalMilliseconds;
 
                 _rmtmark = DateTime.Now;
                 _rmtSession = _SESSIONSTATE.SESSION_REQU;

@@ -147,15 +147,24 @@ namespace MotorPLDCon.Tests
             Assert.Equal((ushort)0x2566, read["step_mode"]);
             Assert.Equal((ushort)0x1004, read["step_subdiv"]);
 
-            // An empty field throws inside the save, so nothing is sent.
+            // An empty field throws inside the save: its error is shown and nothing is sent.
+            bool shown = false;
             using (var frm = new FormAngle(tp, read))
+            using (var close = new System.Windows.Forms.Timer { Interval = 50 })
             {
+                close.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms)
+                        if (box != frm && box != PackResolve.frmMain) { shown = true; box.Close(); break; }
+                };
+                close.Start();
                 frm.Show();
                 Find<TextBox>(frm, "textBox16").Text = "";
                 Find<Button>(frm, "button2").PerformClick();
                 for (var sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 500; Thread.Sleep(5))
                     Application.DoEvents();
             }
+            Assert.True(shown);
             Assert.Equal((ushort)0x2566, Run(() => Content.LoadSettingValuesAsync((int)tp))["step_mode"]);
         }
     }

@@ -64,7 +64,7 @@ namespace MotorPLDCon
         /// <summary>
         /// 按字符地址获取
         /// </summary>
-        public static Register GetReginsterSet(Register._REGISTER_TYPE rtp, string vname)
+        public static Register GetRegisterSet(Register._REGISTER_TYPE rtp, string vname)
         {
             var lst = regdata[Register.REGIST_SECTION[(int)rtp]];
             Register reg = lst[vname];
@@ -74,7 +74,7 @@ namespace MotorPLDCon
         /// <summary>
         /// 按数值地址获取
         /// </summary>
-        public static Register GetReginsterSet(ushort addr)
+        public static Register GetRegisterSet(ushort addr)
         {
             //判断地址范围
             if ((addr & 0xf000) != 0x7000) return null;
@@ -111,17 +111,17 @@ namespace MotorPLDCon
         /// <summary>
         /// 按字符地址获取
         /// </summary>
-        public static Register GetReginsterSet(String strAddr)
+        public static Register GetRegisterSet(String strAddr)
         {
             // Parses decimal text; throws on non-numeric input or values above 65535.
             ushort addr = Convert.ToUInt16(strAddr);
-            return GetReginsterSet(addr);
+            return GetRegisterSet(addr);
         }
 
         /// <summary>
         /// 获取寄存器的数值
         /// </summary>
-        public static async Task<Register> GetUartReginstValuesAsync()
+        public static async Task<Register> GetUartRegisterValuesAsync()
         {
             // The reply is matched to a register by the address of the request just built, so a
             // request must be built before calling.
@@ -129,10 +129,10 @@ namespace MotorPLDCon
             //发送数据到串口
             if (await PackResolve.TryGetUartSendDataAsync(3) != 3) return null;
             //接收数据，解包
-            if (PackResolve.ResolveRecvModusPack())
+            if (PackResolve.ResolveRecvModbusPack())
             {
                 //处理数据
-                reg = GetReginsterSet(PackResolve.SendCon.rAddr);
+                reg = GetRegisterSet(PackResolve.SendCon.rAddr);
                 if (reg != null) reg.ReadData(PackResolve.RecvCon.Data[0]);
             }
             return reg;
@@ -158,15 +158,15 @@ namespace MotorPLDCon
             for (int i = 0; i < 3; i++)
             {
                 dlst[0] = 0;
-                PackResolve.BuildModusPack(PackResolve.frmMain.EndpointNo, PackResolve._PACKTYPE.PACK_03REQU, dlst, (ushort)(addr + i));
+                PackResolve.BuildModbusPack(PackResolve.frmMain.EndpointNo, PackResolve._PACKTYPE.PACK_03REQU, dlst, (ushort)(addr + i));
                 //发送数据到串口
                 if (await PackResolve.TryGetUartSendDataAsync(3) != 3) return null;
                 //接收数据，解包
-                if (!PackResolve.ResolveRecvModusPack()) return null;
+                if (!PackResolve.ResolveRecvModbusPack()) return null;
                 if (i == 0)
                 {
                     //处理数据
-                    Register reg = GetReginsterSet(PackResolve.SendCon.rAddr);
+                    Register reg = GetRegisterSet(PackResolve.SendCon.rAddr);
                     // An unknown address aborts the whole step load and returns null.
                     if (reg == null) return null;
                     stp.set = PackResolve.RecvCon.Data[0];
@@ -198,11 +198,11 @@ namespace MotorPLDCon
                 else if (i == 1) send = stp.lim;
                 else send = stp.chg;
                 dlst[0] = send;
-                PackResolve.BuildModusPack(PackResolve.frmMain.EndpointNo, PackResolve._PACKTYPE.PACK_06PACK, dlst, (ushort)(addr + i));
+                PackResolve.BuildModbusPack(PackResolve.frmMain.EndpointNo, PackResolve._PACKTYPE.PACK_06PACK, dlst, (ushort)(addr + i));
                 //发送数据到串口
                 if (await PackResolve.TryGetUartSendDataAsync(3) != 3) return null;
                 //接收数据，解包
-                if (!PackResolve.ResolveRecvModusPack()) return null;
+                if (!PackResolve.ResolveRecvModbusPack()) return null;
                 //检验数据
                 ushort recv = PackResolve.RecvCon.Data[0];
                 // The echoed value must match what was written; any mismatch stops and returns
@@ -226,8 +226,8 @@ namespace MotorPLDCon
             for (int i = 0; i < setctn.Count; i++)
             {
                 dlst[0] = setctn[i].value;
-                PackResolve.BuildModusPack(PackResolve.frmMain.EndpointNo, PackResolve._PACKTYPE.PACK_03REQU, dlst, setctn[i].addr);
-                Register reg = await GetUartReginstValuesAsync();
+                PackResolve.BuildModbusPack(PackResolve.frmMain.EndpointNo, PackResolve._PACKTYPE.PACK_03REQU, dlst, setctn[i].addr);
+                Register reg = await GetUartRegisterValuesAsync();
                 // One failed read discards everything read so far and returns null.
                 if (reg != null) datalst[reg.var] = reg.val; else return null;
             }
@@ -248,9 +248,9 @@ namespace MotorPLDCon
                 // Throws if datalst lacks a name from the section or holds a value outside
                 // 0..65535.
                 dlst[0] = Convert.ToUInt16(datalst[setctn[i].name]);
-                PackResolve.BuildModusPack(PackResolve.frmMain.EndpointNo, PackResolve._PACKTYPE.PACK_06PACK, dlst, setctn[i].addr);
+                PackResolve.BuildModbusPack(PackResolve.frmMain.EndpointNo, PackResolve._PACKTYPE.PACK_06PACK, dlst, setctn[i].addr);
                 //获取数据并处理
-                Register reg = await GetUartReginstValuesAsync();
+                Register reg = await GetUartRegisterValuesAsync();
                 // A write is confirmed by looking up the register at the request address; null
                 // means the exchange failed and the loop stops.
                 if (reg != null)

@@ -49,7 +49,7 @@ namespace MotorPLDCon
             // Every entry of the setting section is written, so _datalst must already hold all of
             // its names, not just the two set here.
             await Content.SaveSettingValuesAsync((int)_set_tp, _datalst);
-            PackResolve.frmMain.ReFreshSetGridView();
+            PackResolve.frmMain.RefreshSetGridView();
         }
 
         private void frmAngleSet_Load(object sender, EventArgs e)

@@ -27,12 +27,12 @@ namespace MotorPLDCon
         /// <summary>
         /// 刷新当前设置节的表格
         /// </summary>
-        public void ReFreshSetGridView()
+        public void RefreshSetGridView()
         {
             dataGridView1.Rows.Clear();
             SetList setctn = Content.frmset[MotorSet.SET_SECTION[_seleidx]];
             for (int i = 0; i < setctn.Count; i++)
-                dataGridView1.Rows.Add(setctn[i].name, Content.GetReginsterSet(setctn[i].addr).val);
+                dataGridView1.Rows.Add(setctn[i].name, Content.GetRegisterSet(setctn[i].addr).val);
         }
 
         private void ShowResult(bool ok)
@@ -59,13 +59,13 @@ namespace MotorPLDCon
         {
             _seleidx = comboBox2.SelectedIndex;
             _datalst = null;
-            ReFreshSetGridView();
+            RefreshSetGridView();
         }
 
         private async void button2_Click(object sender, EventArgs e)
         {
             _datalst = await Content.LoadSettingValuesAsync(_seleidx);
-            ReFreshSetGridView();
+            RefreshSetGridView();
             ShowResult(_datalst != null);
         }
 
@@ -82,7 +82,7 @@ namespace MotorPLDCon
             {
                 label8.Text = ex.Message;
             }
-            ReFreshSetGridView();
+            RefreshSetGridView();
         }
 
         private void button4_Click(object sender, EventArgs e)

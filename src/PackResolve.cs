@@ -61,7 +61,7 @@ namespace MotorPLDCon
         /// <summary>
         /// 打包：03读data.Length个寄存器，06写data[0]
         /// </summary>
-        public static void BuildModusPack(byte edpt, _PACKTYPE tp, ushort[] data, ushort addr)
+        public static void BuildModbusPack(byte edpt, _PACKTYPE tp, ushort[] data, ushort addr)
         {
             SendCon.edpt = edpt;
             SendCon.pktp = tp;
@@ -98,7 +98,7 @@ namespace MotorPLDCon
             session.SendRequest();
             int stg = 1;
             // Mono raises no DataReceived, so the port is polled until the reply is whole or WaitTime passes.
-            while (stg < stage && session.waitRespone)
+            while (stg < stage && session.waitResponse)
             {
                 await Task.Delay(1);
                 int n = uart.BytesToRead;
@@ -109,8 +109,8 @@ namespace MotorPLDCon
                 stg = 2;
                 if (_recvbuf.Count >= RecvLength())
                 {
-                    session.RecvRespone();
-                    if (session.rmtResponed) stg = 3;
+                    session.RecvResponse();
+                    if (session.rmtResponded) stg = 3;
                 }
             }
             return stg;
@@ -119,7 +119,7 @@ namespace MotorPLDCon
         /// <summary>
         /// 解包响应到RecvCon
         /// </summary>
-        public static bool ResolveRecvModusPack()
+        public static bool ResolveRecvModbusPack()
         {
             byte[] b = _recvbuf.ToArray();
             int n = b.Length;

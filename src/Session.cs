@@ -70,7 +70,7 @@ namespace MotorPLDCon
         /// <summary>
         /// 请求等待响应状态
         /// </summary>
-        public bool waitRespone
+        public bool waitResponse
         {
             // Reading this property can itself move a stale request to TIMEOUT, so it has a side
             // effect.
@@ -88,12 +88,12 @@ namespace MotorPLDCon
         /// <summary>
         /// 已经响应请求状态
         /// </summary>
-        public bool rmtResponed { get { return (_locSession == _SESSIONSTATE.SESSION_RESP); } }
+        public bool rmtResponded { get { return (_locSession == _SESSIONSTATE.SESSION_RESP); } }
 
         /// <summary>
         /// 响应请求活动状态
         /// </summary>
-        public bool rmtResponActive
+        public bool rmtResponseActive
         {
             // True only after a response and within BUSYWAIT of the last receive.
             get
@@ -150,7 +150,7 @@ namespace MotorPLDCon
         /// <summary>
         /// 发送响应状态
         /// </summary>
-        public void SendRespone()
+        public void SendResponse()
         {
             _sendmark = DateTime.Now;
             if (_rmtSession == _SESSIONSTATE.SESSION_REQU)
@@ -196,7 +196,7 @@ namespace MotorPLDCon
         /// <summary>
         /// 接收等待状态
         /// </summary>
-        public void RecvRespone()
+        public void RecvResponse()
         {
             _recvmark = DateTime.Now;
             if (_locSession == _SESSIONSTATE.SESSION_REQU)

@@ -42,15 +42,15 @@ namespace MotorPLDCon.Tests
         [Fact]
         public void RegisterLookups()
         {
-            Assert.Equal(0x7031, Content.GetReginsterSet(Register._REGISTER_TYPE.EN_REGISTER_STEP, "step_subdiv").addr);
-            Assert.Equal("home_offset", Content.GetReginsterSet(0x7035).var);
-            Assert.Same(Content.regdata["RegScheme1"]["step1"], Content.GetReginsterSet(0x7123));
-            Assert.Same(Content.regdata["RegScheme3"]["step0"], Content.GetReginsterSet(0x7320));
-            Assert.Null(Content.GetReginsterSet(0x7400));
-            Assert.Null(Content.GetReginsterSet(0x7050));
-            Assert.Null(Content.GetReginsterSet(0x6000));
-            Assert.Null(Content.GetReginsterSet(0x7036));
-            Assert.Equal("home_offset", Content.GetReginsterSet("28725").var);
+            Assert.Equal(0x7031, Content.GetRegisterSet(Register._REGISTER_TYPE.EN_REGISTER_STEP, "step_subdiv").addr);
+            Assert.Equal("home_offset", Content.GetRegisterSet(0x7035).var);
+            Assert.Same(Content.regdata["RegScheme1"]["step1"], Content.GetRegisterSet(0x7123));
+            Assert.Same(Content.regdata["RegScheme3"]["step0"], Content.GetRegisterSet(0x7320));
+            Assert.Null(Content.GetRegisterSet(0x7400));
+            Assert.Null(Content.GetRegisterSet(0x7050));
+            Assert.Null(Content.GetRegisterSet(0x6000));
+            Assert.Null(Content.GetRegisterSet(0x7036));
+            Assert.Equal("home_offset", Content.GetRegisterSet("28725").var);
         }
 
         [Fact]
@@ -107,17 +107,17 @@ namespace MotorPLDCon.Tests
         {
             var session = new Session { WaitTime = 20 };
             session.SendRequest();
-            Assert.True(session.waitRespone);
-            session.RecvRespone();
-            Assert.True(session.rmtResponed);
+            Assert.True(session.waitResponse);
+            session.RecvResponse();
+            Assert.True(session.rmtResponded);
 
             session.SendRequest();
             Thread.Sleep(40);
-            session.RecvRespone();
-            Assert.False(session.rmtResponed);
+            session.RecvResponse();
+            Assert.False(session.rmtResponded);
             session.SendRequest();
             Thread.Sleep(40);
-            Assert.False(session.waitRespone);
+            Assert.False(session.waitResponse);
         }
 
         [Fact]

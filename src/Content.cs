@@ -31,7 +31,7 @@ namespace MotorPLDCon
                 {
                     _reginst = new RegContent(configPath);
                     //载入寄存器数据
-                    for (var tp = Register._REGISTER_TYPE.EN_REGISTER_SYSTEM; (int)tp <= 7; tp++)
+                    for (var tp = Register._REGISTER_TYPE.EN_REGISTER_SYSTEM; tp <= Register._REGISTER_TYPE.EN_REGISTER_SCHEME3; tp++)
                         _reginst.ReadSection(tp);
                 }
                 return _reginst;
@@ -54,7 +54,7 @@ namespace MotorPLDCon
                 {
                     _setting = new SetContent(regdata);
 
-                    for (var tp = MotorSet._SET_TYPE.EN_START_SET; (int)tp <= 11; tp++)
+                    for (var tp = MotorSet._SET_TYPE.EN_START_SET; tp <= MotorSet._SET_TYPE.EN_SYSTEM_SET; tp++)
                         _setting.ReadSetting(tp);
                 }
                 return _setting;
@@ -67,8 +67,7 @@ namespace MotorPLDCon
         public static Register GetRegisterSet(Register._REGISTER_TYPE rtp, string vname)
         {
             var lst = regdata[Register.REGIST_SECTION[(int)rtp]];
-            Register reg = lst[vname];
-            return reg;
+            return lst[vname];
         }
 
         /// <summary>
@@ -80,7 +79,6 @@ namespace MotorPLDCon
             if ((addr & 0xf000) != 0x7000) return null;
 
             RegList lst;
-            Register rreg;
             //系统设置
             var rt = Register._REGISTER_TYPE.EN_REGISTER_SYSTEM;
             // Bits 8-11 non-zero select a scheme section: m 1..3 maps to types 5..7, e.g. 0x7123
@@ -91,10 +89,9 @@ namespace MotorPLDCon
                 //错误的地址
                 if (m > 3) return null;
                 //滑块地址计算
-                rt = (Register._REGISTER_TYPE)(5 + (m - 1));
+                rt = Register._REGISTER_TYPE.EN_REGISTER_SCHEME1 + (m - 1);
                 lst = regdata[Register.REGIST_SECTION[(int)rt]];
-                rreg = lst.Address(addr);
-                return rreg;
+                return lst.Address(addr);
             }
             else
             {
@@ -104,8 +101,7 @@ namespace MotorPLDCon
                 if (m >= 5) return null;
                 rt = (Register._REGISTER_TYPE)m;
                 lst = regdata[Register.REGIST_SECTION[(int)rt]];
-                rreg = lst.Address(addr);
-                return rreg;
+                return lst.Address(addr);
             }
         }
         /// <summary>

@@ -38,7 +38,7 @@ namespace MotorPLDCon
             stpmode |= (ushort)((Convert.ToByte(textBox16.Text) & 0x7) << 2);
             // Bits 12-15 take textBox19, bits 8-11 textBox21, bits 5-7 textBox18. For example mode
             // 2, textBox16=1, textBox18=3, textBox21=5, textBox19=2 gives 0x2566.
-            stpmode |= (ushort)((((Convert.ToUInt16(textBox19.Text)) & 0xf) << 12) | (((Convert.ToUInt16(textBox21.Text)) & 0xf) << 8) | ((Convert.ToUInt16(textBox18.Text) & 0x7) << 5));
+            stpmode |= (ushort)(((Convert.ToUInt16(textBox19.Text) & 0xf) << 12) | ((Convert.ToUInt16(textBox21.Text) & 0xf) << 8) | ((Convert.ToUInt16(textBox18.Text) & 0x7) << 5));
 
             _datalst["step_mode"] = stpmode;
 

@@ -139,7 +139,7 @@ namespace MotorPLDCon.Tests
                 Find<TextBox>(frm, "textBox12").Text = "16";
                 Find<TextBox>(frm, "textBox15").Text = "4";
                 Find<Button>(frm, "button2").PerformClick();
-                // The save is not awaited: pump the window's messages until the echo is in.
+                // PerformClick returns at the first await: pump the window's messages until the echo is in.
                 for (var sw = Stopwatch.StartNew(); mode.val != 0x2566 && sw.ElapsedMilliseconds < 3000; Thread.Sleep(5))
                     Application.DoEvents();
             }
